@@ -89,7 +89,7 @@ namespace WindowsFormsApplication1
                     //kod za redak novog upisa
                     string odabranaVrijednost = novaVrijednost.Text;
                     //odaberi put baze
-                    string sql = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=C:\Users\Korisnik\Desktop\Programiranje\Umbrella Corporation Blue King AI database\Baza podataka\BlueKing.accdb";
+                    string sql = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=BlueKing.accdb";
                     string upit = "" + "UPDATE " + tablica + " SET " + odabraniRed + " = " +
                     "?" + " WHERE ID_Baze = " + odabraniStupac + ";";
                     OleDbConnection connection = new OleDbConnection(sql);
@@ -100,7 +100,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         //u ovome dijelu koda vam stoji u zadnjem dijelu string SORT BY pa tamo stavite varijablu stupca, tj. prvi red tablice za sortiranje
-                        string sqlOpcija3 = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=C:\Users\Korisnik\Desktop\Programiranje\Umbrella Corporation Blue King AI database\Baza podataka\BlueKing.accdb";
+                        string sqlOpcija3 = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=BlueKing.accdb";
                         string connectionString2 = "SELECT * FROM " + tablica + " ORDER BY ID_Baze";
                         OleDbConnection conn2 = new OleDbConnection(sqlOpcija3);
                         OleDbDataAdapter dataAdapter2 = new OleDbDataAdapter(connectionString2, conn2);
@@ -157,7 +157,7 @@ namespace WindowsFormsApplication1
                     //kod za redak novog upisa
                     string odabranaVrijednost = novaVrijednost.Text;
                     //odaberi put baze
-                    string sql = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=C:\Users\Korisnik\Desktop\Programiranje\Umbrella Corporation Blue King AI database\Baza podataka\BlueKing.accdb";
+                    string sql = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=BlueKing.accdb";
                     string upit = "" + "UPDATE " + tablica + " SET " + odabraniRed + " = " +
                     "?" + " WHERE ID_Zapovjednika = " + odabraniStupac + ";";
                     OleDbConnection connection = new OleDbConnection(sql);
@@ -168,7 +168,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         //u ovome dijelu koda vam stoji u zadnjem dijelu string SORT BY pa tamo stavite varijablu stupca, tj. prvi red tablice za sortiranje
-                        string sqlOpcija3 = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=C:\Users\Korisnik\Desktop\Programiranje\Umbrella Corporation Blue King AI database\Baza podataka\BlueKing.accdb";
+                        string sqlOpcija3 = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=BlueKing.accdb";
                         string connectionString2 = "SELECT * FROM " + tablica + " ORDER BY ID_Zapovjednika";
                         OleDbConnection conn2 = new OleDbConnection(sqlOpcija3);
                         OleDbDataAdapter dataAdapter2 = new OleDbDataAdapter(connectionString2, conn2);
@@ -206,7 +206,7 @@ namespace WindowsFormsApplication1
                 string tablica = "Baze_Tablica";
 
                 //put do baze u sustavu
-                string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=C:\Users\Korisnik\Desktop\Programiranje\Umbrella Corporation Blue King AI database\Baza podataka\BlueKing.accdb";
+                string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=BlueKing.accdb";
 
                 //promjenljiva prima put do baze
                 string querry = "SELECT * FROM " + tablica + " ORDER BY ID_Baze";
@@ -249,7 +249,7 @@ namespace WindowsFormsApplication1
                 string tablica = "Zapovjednici_Tablica";
 
                 //put do baze u sustavu
-                string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=C:\Users\Korisnik\Desktop\Programiranje\Umbrella Corporation Blue King AI database\Baza podataka\BlueKing.accdb";
+                string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=BlueKing.accdb";
 
                 //promjenljiva prima put do baze
                 string querry = "SELECT * FROM " + tablica;
