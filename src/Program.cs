@@ -8,10 +8,8 @@ namespace WindowsFormsApplication1
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
+            //"Resetiraj sva polja" zatvara prozor i otvara novi, pa program radi dok je otvoren ijedan prozor
             new Form4().Show();
-            //"Resetiraj sva polja" zatvara prozor i otvara novi, pa program traje dok je ijedan prozor otvoren
             Application.Idle += delegate { if (Application.OpenForms.Count == 0) Application.Exit(); };
             Application.Run();
         }
