@@ -48,6 +48,11 @@ namespace WindowsFormsApplication1
 
                 //odaberite varijablu
                 int selectedIndexRedovi = listaRedova.SelectedIndex;
+                if (selectedIndexRedovi < 0)
+                {
+                    MessageBox.Show("Greška kod izmjene podataka. Provjerite upisane varijable.", "Greška!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 string odabraniRed = listaRedova.Items[selectedIndexRedovi].ToString();
                 if (odabraniRed =="Ime baze")
                 {
@@ -106,18 +111,24 @@ namespace WindowsFormsApplication1
                         OleDbDataAdapter dataAdapter2 = new OleDbDataAdapter(connectionString2, conn2);
                         DataSet dataset2 = new DataSet();
                         conn2.Open();
-                        dataAdapter2.Fill(dataset2, tablica);
-                        conn2.Close();
+                        try
+                        {
+                            dataAdapter2.Fill(dataset2, tablica);
+                        }
+                        finally
+                        {
+                            conn2.Close();
+                        }
                         dataGridView1.DataSource = dataset2;
                         dataGridView1.DataMember = tablica;
                     }
                     catch { MessageBox.Show("Greška kod ponovnog prikaza podataka.", "Greška!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
+                    //poruka na kraju
+                    MessageBox.Show("Uspješno ste promjenili podatak. Provjerite tablicu za 100%-tnu točnost!", "Podatak promjenjen!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 catch (Exception) { MessageBox.Show("Greška kod izmjene podataka. Provjerite upisane varijable.", "Greška!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
                 finally
                 {
-                    //poruka na kraju
-                    MessageBox.Show("Uspješno ste promjenili podatak. Provjerite tablicu za 100%-tnu točnost!", "Podatak promjenjen!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     novaVrijednost.ResetText();
                 }   
             }
@@ -128,6 +139,11 @@ namespace WindowsFormsApplication1
 
                 //odaberite varijablu
                 int selectedIndexRedovi = listaRedova.SelectedIndex;
+                if (selectedIndexRedovi < 0)
+                {
+                    MessageBox.Show("Greška kod izmjene podataka. Provjerite upisane varijable.", "Greška!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 string odabraniRed = listaRedova.Items[selectedIndexRedovi].ToString();
                 if (odabraniRed == "Inicijali")
                 {
@@ -174,18 +190,24 @@ namespace WindowsFormsApplication1
                         OleDbDataAdapter dataAdapter2 = new OleDbDataAdapter(connectionString2, conn2);
                         DataSet dataset2 = new DataSet();
                         conn2.Open();
-                        dataAdapter2.Fill(dataset2, tablica);
-                        conn2.Close();
+                        try
+                        {
+                            dataAdapter2.Fill(dataset2, tablica);
+                        }
+                        finally
+                        {
+                            conn2.Close();
+                        }
                         dataGridView1.DataSource = dataset2;
                         dataGridView1.DataMember = tablica;
                     }
                     catch { MessageBox.Show("Greška kod ponovnog prikaza podataka.", "Greška!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
+                    //poruka na kraju
+                    MessageBox.Show("Uspješno ste promjenili podatak. Provjerite tablicu za 100%-tnu točnost!", "Podatak promjenjen!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 catch (Exception) { MessageBox.Show("Greška kod izmjene podataka. Provjerite upisane varijable.", "Greška!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
                 finally
                 {
-                    //poruka na kraju
-                    MessageBox.Show("Uspješno ste promjenili podatak. Provjerite tablicu za 100%-tnu točnost!", "Podatak promjenjen!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     novaVrijednost.ResetText();
                 }
             }
@@ -213,11 +235,18 @@ namespace WindowsFormsApplication1
                 OleDbConnection connection = new OleDbConnection(connectionString);
                 OleDbDataAdapter dataAdapter = new OleDbDataAdapter(querry, connection);
                 DataSet dataset = new DataSet();
-                connection.Open();
-                dataAdapter.Fill(dataset, tablica);
+                try
+                {
+                    connection.Open();
+                    dataAdapter.Fill(dataset, tablica);
+                }
+                catch { MessageBox.Show("Greška kod prikaza podataka.", "Greška!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); return; }
+                finally
+                {
+                    connection.Close();
+                }
                 DataTable tableData = dataset.Tables[0];
                 DataRow dataRow = null;
-                connection.Close();
                 dataGridView1.DataSource = dataset;
                 dataGridView1.DataMember = tablica;
 
@@ -256,11 +285,18 @@ namespace WindowsFormsApplication1
                 OleDbConnection connection = new OleDbConnection(connectionString);
                 OleDbDataAdapter dataAdapter = new OleDbDataAdapter(querry, connection);
                 DataSet dataset = new DataSet();
-                connection.Open();
-                dataAdapter.Fill(dataset, tablica);
+                try
+                {
+                    connection.Open();
+                    dataAdapter.Fill(dataset, tablica);
+                }
+                catch { MessageBox.Show("Greška kod prikaza podataka.", "Greška!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); return; }
+                finally
+                {
+                    connection.Close();
+                }
                 DataTable tableData = dataset.Tables[0];
                 DataRow dataRow = null;
-                connection.Close();
                 dataGridView1.DataSource = dataset;
                 dataGridView1.DataMember = tablica;
 

@@ -171,18 +171,21 @@ public class Form4Tests : IDisposable
     }
 
     [Theory]
-    [InlineData(-1, "321")]
-    [InlineData(1, "mnogo")]
-    public void ChangeWithNoIdOrAWordForANumberShowsTheError(int id, string value)
+    [InlineData(0, "Baze_Tablica", "ID_Baze", "AtkPnts_Baze", "Snaga napada", -1, "321")]
+    [InlineData(1, "Zapovjednici_Tablica", "ID_Zapovjednika", "AtkPnts_Zapovjednika", "Snaga napada", 1, "mnogo")]
+    [InlineData(0, "Baze_Tablica", "ID_Baze", "AtkPnts_Baze", null, 1, "321")]
+    [InlineData(1, "Zapovjednici_Tablica", "ID_Zapovjednika", "AtkPnts_Zapovjednika", null, 1, "321")]
+    public void ChangeWithNoFieldNoIdOrAWordForANumberShowsOnlyTheError(int index, string table, string idColumn, string column, string field, int id, string value)
     {
-        Get<DomainUpDown>("listaTablica").SelectedIndex = 0;
-        Get<ListBox>("listaRedova").SelectedItem = "Snaga napada";
+        Get<DomainUpDown>("listaTablica").SelectedIndex = index;
+        Get<ListBox>("listaRedova").SelectedItem = field;
         Get<ListBox>("listaStupaca").SelectedIndex = id;
         Get<TextBox>("novaVrijednost").Text = value;
+        object before = Stored(table, idColumn, column, 2);
 
         List<string> captions = Click("button2");
 
-        Assert.Equal("Greška!", captions.First());
-        Assert.Equal(90L, Stored("Baze_Tablica", "ID_Baze", "AtkPnts_Baze", 2));
+        Assert.Equal(new[] { "Greška!" }, captions);
+        Assert.Equal(before, Stored(table, idColumn, column, 2));
     }
 }
