@@ -94,10 +94,10 @@ namespace WindowsFormsApplication1
                     //kod za redak novog upisa
                     string odabranaVrijednost = novaVrijednost.Text;
                     //odaberi put baze
-                    string sql = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=BlueKing.accdb";
+                    string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=BlueKing.accdb";
                     string upit = "" + "UPDATE " + tablica + " SET " + odabraniRed + " = " +
                     "?" + " WHERE ID_Baze = " + odabraniStupac + ";";
-                    OleDbConnection connection = new OleDbConnection(sql);
+                    OleDbConnection connection = new OleDbConnection(connectionString);
                     OleDbDataAdapter dataAdapter = new OleDbDataAdapter(upit, connection);
                     dataAdapter.SelectCommand.Parameters.AddWithValue("@vrijednost", odabranaVrijednost);
                     DataSet ds = new DataSet();
@@ -105,10 +105,10 @@ namespace WindowsFormsApplication1
                     try
                     {
                         //u ovome dijelu koda vam stoji u zadnjem dijelu string SORT BY pa tamo stavite varijablu stupca, tj. prvi red tablice za sortiranje
-                        string sqlOpcija3 = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=BlueKing.accdb";
-                        string connectionString2 = "SELECT * FROM " + tablica + " ORDER BY ID_Baze";
-                        OleDbConnection conn2 = new OleDbConnection(sqlOpcija3);
-                        OleDbDataAdapter dataAdapter2 = new OleDbDataAdapter(connectionString2, conn2);
+                        string connectionString2 = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=BlueKing.accdb";
+                        string upit2 = "SELECT * FROM " + tablica + " ORDER BY ID_Baze";
+                        OleDbConnection conn2 = new OleDbConnection(connectionString2);
+                        OleDbDataAdapter dataAdapter2 = new OleDbDataAdapter(upit2, conn2);
                         DataSet dataset2 = new DataSet();
                         conn2.Open();
                         try
@@ -173,10 +173,10 @@ namespace WindowsFormsApplication1
                     //kod za redak novog upisa
                     string odabranaVrijednost = novaVrijednost.Text;
                     //odaberi put baze
-                    string sql = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=BlueKing.accdb";
+                    string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=BlueKing.accdb";
                     string upit = "" + "UPDATE " + tablica + " SET " + odabraniRed + " = " +
                     "?" + " WHERE ID_Zapovjednika = " + odabraniStupac + ";";
-                    OleDbConnection connection = new OleDbConnection(sql);
+                    OleDbConnection connection = new OleDbConnection(connectionString);
                     OleDbDataAdapter dataAdapter = new OleDbDataAdapter(upit, connection);
                     dataAdapter.SelectCommand.Parameters.AddWithValue("@vrijednost", odabranaVrijednost);
                     DataSet ds = new DataSet();
@@ -184,10 +184,10 @@ namespace WindowsFormsApplication1
                     try
                     {
                         //u ovome dijelu koda vam stoji u zadnjem dijelu string SORT BY pa tamo stavite varijablu stupca, tj. prvi red tablice za sortiranje
-                        string sqlOpcija3 = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=BlueKing.accdb";
-                        string connectionString2 = "SELECT * FROM " + tablica + " ORDER BY ID_Zapovjednika";
-                        OleDbConnection conn2 = new OleDbConnection(sqlOpcija3);
-                        OleDbDataAdapter dataAdapter2 = new OleDbDataAdapter(connectionString2, conn2);
+                        string connectionString2 = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=BlueKing.accdb";
+                        string upit2 = "SELECT * FROM " + tablica + " ORDER BY ID_Zapovjednika";
+                        OleDbConnection conn2 = new OleDbConnection(connectionString2);
+                        OleDbDataAdapter dataAdapter2 = new OleDbDataAdapter(upit2, conn2);
                         DataSet dataset2 = new DataSet();
                         conn2.Open();
                         try
