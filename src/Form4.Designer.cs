@@ -246,7 +246,6 @@ namespace WindowsFormsApplication1
                     connection.Close();
                 }
                 DataTable tableData = dataset.Tables[0];
-                DataRow dataRow = null;
                 dataGridView1.DataSource = dataset;
                 dataGridView1.DataMember = tablica;
 
@@ -261,8 +260,7 @@ namespace WindowsFormsApplication1
                 listaRedova.Items.Add("Informacije baze");
                 foreach (DataRow item in tableData.Rows)
                 {
-                    dataRow = item;
-                    listaStupaca.Items.Add(dataRow["ID_Baze"]);
+                    listaStupaca.Items.Add(item["ID_Baze"]);
                     listaStupaca.Sorted = true;
                 }
             }
@@ -296,7 +294,6 @@ namespace WindowsFormsApplication1
                     connection.Close();
                 }
                 DataTable tableData = dataset.Tables[0];
-                DataRow dataRow = null;
                 dataGridView1.DataSource = dataset;
                 dataGridView1.DataMember = tablica;
 
@@ -308,8 +305,7 @@ namespace WindowsFormsApplication1
                 listaRedova.Items.Add("Lokacija");
                 foreach (DataRow item in tableData.Rows)
                 {
-                    dataRow = item;
-                    listaStupaca.Items.Add(dataRow["ID_Zapovjednika"]);
+                    listaStupaca.Items.Add(item["ID_Zapovjednika"]);
                     listaStupaca.Sorted = true;
                 }
             }
